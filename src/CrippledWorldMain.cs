@@ -1,6 +1,5 @@
 using BepInEx;
 using System;
-using System.Security;
 using UnityEngine;
 using Random = UnityEngine.Random;
 
