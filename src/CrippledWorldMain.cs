@@ -5,7 +5,7 @@ using Random = UnityEngine.Random;
 
 namespace CrippledWorld;
 
-[BepInPlugin(PLUGIN_GUIDD, PLUGIN_NAMED, PLUGIN_VERSIOND)]
+[BepInPlugin(PLUGIN_GUID, PLUGIN_NAME, PLUGIN_VERSION)]
 public class CrippledWorldMain : BaseUnityPlugin
 {
     private static bool initialized;
@@ -13,9 +13,9 @@ public class CrippledWorldMain : BaseUnityPlugin
     private int num = 0;
     #endregion
 
-    public const string PLUGIN_GUIDD = "CrippledWorld";
-    public const string PLUGIN_NAMED = "Crippled World";
-    public const string PLUGIN_VERSIOND = "1.0.0";
+    public const string PLUGIN_GUID = "CrippledWorld";
+    public const string PLUGIN_NAME = "Crippled World";
+    public const string PLUGIN_VERSION = "1.0.0";
 
     private void OnEnable()
     {
