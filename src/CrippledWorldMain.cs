@@ -9,9 +9,7 @@ namespace CrippledWorld;
 public class CrippledWorldMain : BaseUnityPlugin
 {
     private static bool initialized;
-    #region originals
     private int num = 0;
-    #endregion
 
     public const string PLUGIN_GUID = "CrippledWorld";
     public const string PLUGIN_NAME = "Crippled World";
