@@ -9,7 +9,7 @@ namespace CrippledWorld;
 public class CrippledWorldMain : BaseUnityPlugin
 {
     private static bool initialized;
-    private int num = 0;
+    private int moveCount = 0;
 
     public const string PLUGIN_GUID = "CrippledWorld";
     public const string PLUGIN_NAME = "Crippled World";
@@ -56,14 +56,14 @@ public class CrippledWorldMain : BaseUnityPlugin
 
     private void Counter(int add, Player self)
     {
-        num += add;
+        moveCount += add;
         self.slugcatStats.throwingSkill = 0;
-        if (num >= 20)
+        if (moveCount >= 20)
         {
             self.SaintStagger(1);
             self.Stun(50);
             self.room.PlaySound(Sounds.CrippledStun, 0f, 1f, 1f);
-            num = 0;
+            moveCount = 0;
         }
     }
 
