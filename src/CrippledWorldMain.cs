@@ -34,8 +34,8 @@ public class CrippledWorldMain : BaseUnityPlugin
         try
         {
 
-            On.Creature.Update += Funny;
-            On.Player.Jump += PlayerFunny;
+            On.Creature.Update += CreatureUpdateHook;
+            On.Player.Jump += PlayerJump;
             On.Player.WallJump += PlayerWallJump;
             On.Player.ThrowObject += PlayerThrow;
             On.Player.Update += PlayerUpdateHook;
@@ -67,14 +67,14 @@ public class CrippledWorldMain : BaseUnityPlugin
         }
     }
 
-    public void Funny(On.Creature.orig_Update orig, Creature self, bool eu)
+    public void CreatureUpdateHook(On.Creature.orig_Update orig, Creature self, bool eu)
     {
         self.Blind(20);
         self.Deafen(20);
         orig(self, eu);
     }
 
-    public void PlayerFunny(On.Player.orig_Jump orig, Player self)
+    public void PlayerJump(On.Player.orig_Jump orig, Player self)
     {
         orig(self);
         self.Stun(1);
